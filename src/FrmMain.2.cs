@@ -29,6 +29,26 @@ namespace MelvoTec
         [DllImport("audio_api.dll")]
         private static extern int set_mic_vol(IntPtr sesHandle, int vol);
 
+        /// <summary>
+        /// 音频引擎在曲目播放结束时调用
+        /// </summary>
+        public delegate void CodecCallBack();
+
+        [DllImport("audio_api.dll")]
+        public static extern int play_mp3_file(IntPtr sesHandle, string filePath, CodecCallBack callBack, int flag);
+
+        [DllImport("audio_api.dll")]
+        public static extern int pause_mp3_playing(IntPtr sesHandle);
+
+        [DllImport("audio_api.dll")]
+        public static extern int seek_mp3_playing(IntPtr sesHandle, int seconds);
+
+        [DllImport("audio_api.dll")]
+        private static extern int get_mic_stregth(IntPtr sesHandle);
+
+        [DllImport("audio_api.dll")]
+        private static extern int get_audio_stregth(IntPtr sesHandle);
+
         [System.Runtime.InteropServices.DllImport("user32")]
         public static extern bool SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
@@ -234,6 +254,9 @@ namespace MelvoTec
             {
                 try
                 {
+                    // Status 0 is written to the database first, as the open writes Status 1.
+                    PlayerSession.Status = 0;   //关台
+                    MysqlAccess.MySql.DB_PlayerKeepAlive(PlayerSession);
                     // If either native stop call throws, the method returns before any UI reset,
                     // so sessionRun stays true and the user can try closing again.
                     int num = stop_mp3_playing(sesHandle);
@@ -840,6 +863,22 @@ namespace MelvoTec
                 }
             }
             
+        }
+
+        #endregion
+        #region 曲目信息
+
+        /// <summary>
+        /// 播放列表中显示的曲目名：ID3 标签中的歌名和歌手，没有标签时为不带扩展名的文件名
+        /// </summary>
+        private string getMp3Info(string path)
+        {
+            Mp3Info info = Mp3Info.Read(path);
+            if (info.Title.Length == 0)
+                return Path.GetFileNameWithoutExtension(path.Substring(path.LastIndexOf('\\') + 1));
+            if (info.Artist.Length == 0)
+                return info.Title;
+            return info.Title + " - " + info.Artist;
         }
 
         #endregion

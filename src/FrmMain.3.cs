@@ -782,7 +782,10 @@ namespace MelvoTec
             {
                 // 动态跳转播放进度
                 if (seek_mp3_playing(sesHandle, adjusttime + 1) == 0)
+                {
                     mp3playedTime = adjusttime + 1;
+                    musicPlayedTime = mp3playedTime;
+                }
                 // Clears the pending seek so the next leave does not repeat it.
                 adjusttime = -1;
             }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
 using MySql.Data.MySqlClient;
-using GlacialComponents.Controls;
 
 namespace MelvoTec
 {

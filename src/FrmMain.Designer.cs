@@ -2,6 +2,24 @@ namespace MelvoTec
 {
     partial class FrmMain
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -1101,5 +1119,72 @@ namespace MelvoTec
         }
 
         #endregion
+
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 添加ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem wenjianToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 删除ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 所选文件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 所有文件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 移动ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 上移至顶部ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 下移至底部ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem 添加数据库媒体文件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TSMItem3;
+        private System.Windows.Forms.ToolStripMenuItem TSMItem1;
+        private System.Windows.Forms.ToolStripMenuItem TSMItem2;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip4;
+        private System.Windows.Forms.ToolStripMenuItem 背景音乐衰减值ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem12;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 管理员密码设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 服务器参数设定ToolStripMenuItem;
+        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip6;
+        private System.Windows.Forms.ToolStripMenuItem 清空列表ToolStripMenuItem;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.ImageList imageList2;
+        private System.Windows.Forms.ListView playList;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip5;
+        private System.Windows.Forms.ToolStripMenuItem 新建列表ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 删除列表ToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip3;
+        private System.Windows.Forms.ToolStripMenuItem 管理员密码设置ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 服务器参数设定ToolStripMenuItem1;
+        private System.Windows.Forms.Timer timer_refreshTime;
+        private System.Windows.Forms.Panel panel_left;
+        private System.Windows.Forms.Panel panel_playlist;
+        private System.Windows.Forms.Panel panel_player;
+        private System.Windows.Forms.Label lblMtime;
+        private System.Windows.Forms.PictureBox pBox_stop;
+        private System.Windows.Forms.PictureBox pBox_preview;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.PictureBox pBox_next;
+        private System.Windows.Forms.PictureBox pBox_delete;
+        private System.Windows.Forms.PictureBox pBox_add;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label LbTitle;
+        private System.Windows.Forms.PictureBox pBoxIcon;
+        private System.Windows.Forms.Panel panel_member;
+        private System.Windows.Forms.Panel panel_mem_title;
+        private System.Windows.Forms.PictureBox pBoxTitle;
+        private MelvoTec.BrowseSessionDevs PlayerDevList;
     }
 }

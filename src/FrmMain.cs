@@ -1209,5 +1209,674 @@ namespace MelvoTec
                 this.pBox_play.Image = Resources.暂停;
             }
         }
+
+        #region 窗体、字段和辅助方法
+
+        /// <summary>
+        /// 0：单曲播放；1：顺序播放；2：循环播放
+        /// </summary>
+        private static int PLAY_WAY = 0;
+        /// <summary>
+        /// 当前显示的播放列表在 playList、fileList 和 playlistFiles 中的序号
+        /// </summary>
+        private static int lCount;
+        /// <summary>
+        /// 可移动磁盘的根目录，如 "F:\"
+        /// </summary>
+        private ArrayList UsbDri = new ArrayList();
+        /// <summary>
+        /// 当前曲目的长度（秒）和已播放的时间（秒，lblMtime 显示）
+        /// </summary>
+        private int mp3Time;
+        private int musicPlayedTime;
+        private int moveStep;
+        private int moveInAccuracy;
+        /// <summary>
+        /// 歌曲名称开始滚动前停留的节拍数
+        /// </summary>
+        private int stop_scoll;
+        /// <summary>
+        /// 正在拖动播放进度调节珠
+        /// </summary>
+        private bool progressAdjust = false;
+        private int _xmove = 0;
+        private int xmove = 0;
+        private int _deviate = 5;
+        private int deviate = 0;
+        /// <summary>
+        /// 拖动进度调节珠得到的跳转时间（秒），没有待跳转时为 -1
+        /// </summary>
+        private int adjusttime = -1;
+        private CodecCallBack playmp3;
+        /// <summary>
+        /// 音频引擎已报告曲目播放结束
+        /// </summary>
+        private volatile bool musicEnd = false;
+
+        private int volmove = 0;
+        private int voldeviate = 0;
+        private int micmove = 0;
+        private int micdeviate = 0;
+        private int micStrength;
+        private int audioStrength;
+
+        /// <summary>
+        /// 拖动标题栏时鼠标按下的位置
+        /// </summary>
+        private Point mouseDownPoint;
+
+        public FrmMain()
+        {
+            InitializeComponent();
+            playStatus = 2;          //停止状态
+        }
+
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+            if (Programme.verify != 0)
+            {
+                this.ContextMenuStrip = contextMenuStrip3;
+                MessageBox.Show("呼叫台验证失败：" + Programme.verifyError);
+                return;
+            }
+            PlayerSession = Programme.PlayerRec;
+
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            {
+                if (drive.DriveType == DriveType.Removable)
+                    UsbDri.Add(drive.Name);
+            }
+
+            //读取播放列表
+            string strdbpath = strpath + secondPath.Substring(1, secondPath.Length - 1) + "\\";
+            fileList.Clear();
+            playlistFiles.Clear();
+            playList.Items.Clear();
+            if (File.Exists(strdbpath + "listname.dat"))
+            {
+                foreach (string name in File.ReadAllLines(strdbpath + "listname.dat"))
+                {
+                    ArrayList files = new ArrayList();
+                    string listFile = strdbpath + playlistFiles.Count.ToString() + ".list";
+                    if (File.Exists(listFile))
+                        files.AddRange(File.ReadAllLines(listFile));
+                    playlistFiles.Add(files);
+                    fileList.Add(name);
+                    playList.Items.Add(name);
+                }
+            }
+            if (playList.Items.Count > 0)
+                loadplayListFiles(0);
+
+            PlayerDevList.LoadSessionDevs(PlayerSession, imageList1);
+        }
+
+        /// <summary>
+        /// 心跳：每 5 秒向服务器报告呼叫台状态，并刷新会话设备列表
+        /// </summary>
+        private void timer_refreshTime_Tick(object sender, EventArgs e)
+        {
+            if (Programme.verify != 0) return;
+            try
+            {
+                MysqlAccess.MySql.DB_PlayerKeepAlive(PlayerSession);
+                PlayerDevList.LoadSessionDevs(PlayerSession, imageList1);
+            }
+            catch (Exception)
+            {
+                // 服务器暂时连不上时，下一次心跳再试
+            }
+        }
+
+        private bool IsFileExisted(string path)
+        {
+            return File.Exists(path);
+        }
+
+        /// <summary>
+        /// 文件与程序在同一个盘上（前三个字符，即盘符根目录相同）
+        /// </summary>
+        private bool IsCurrentDriFile(string path)
+        {
+            return path.Length > 3 && path.Substring(0, 3) == strpath.Substring(0, 3);
+        }
+
+        /// <summary>
+        /// 进度调节珠和进度条回到起点
+        /// </summary>
+        private void setSliderStart()
+        {
+            this.pBox_progressAdjust.Location = new Point(5, 119);
+            this.pBox_progress.Size = new Size(0, 3);
+        }
+
+        /// <summary>
+        /// 播放失败的曲目删除后，把 lastIndex 放到仍然存在的一项上并选中它
+        /// </summary>
+        private void HandleIndex()
+        {
+            if (playListFiles.Items.Count == 0)
+            {
+                lastIndex = 0;
+                return;
+            }
+            if (lastIndex >= playListFiles.Items.Count)
+                lastIndex = 0;
+            playListFiles.Items[lastIndex].Selected = true;
+            playListFiles.Items[lastIndex].Focused = true;
+        }
+
+        /// <summary>
+        /// 音频引擎的回调：曲目已播放完（在引擎的线程上调用，由 timer_playMusic_Tick 处理）
+        /// </summary>
+        private void call()
+        {
+            musicEnd = true;
+        }
+
+        /// <summary>
+        /// 写播放列表文件：type 0 写当前列表的曲目路径，type 1 写列表名称，每行一项
+        /// </summary>
+        private void ListWrite(string path, int type)
+        {
+            StreamWriter sw = new StreamWriter(path, false);
+            if (type == 0)
+            {
+                ArrayList files = (ArrayList)playlistFiles[lCount];
+                for (int k = 0; k < files.Count && files[k] != null; k++)
+                {
+                    string str = files[k].ToString();
+                    if (IsCurrentDriFile(str))
+                        str = ".\\" + str.Substring(3, str.Length - 3);
+                    sw.WriteLine(str);
+                }
+            }
+            else
+            {
+                foreach (object name in fileList)
+                    sw.WriteLine(name.ToString());
+            }
+            sw.Close();
+        }
+
+        #endregion
+        #region 播放
+
+        //单曲播放
+        private void SingleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PLAY_WAY = 0;
+            TSMItem3.Checked = true;
+            TSMItem1.Checked = false;
+            TSMItem2.Checked = false;
+        }
+
+        //顺序播放
+        private void TSMItem1_Click_1(object sender, EventArgs e)
+        {
+            PLAY_WAY = 1;
+            TSMItem3.Checked = false;
+            TSMItem1.Checked = true;
+            TSMItem2.Checked = false;
+        }
+
+        //循环播放
+        private void TSMItem2_Click(object sender, EventArgs e)
+        {
+            PLAY_WAY = 2;
+            TSMItem3.Checked = false;
+            TSMItem1.Checked = false;
+            TSMItem2.Checked = true;
+        }
+
+        /// <summary>
+        /// 每秒显示已播放时间；曲目播放完后按播放方式停止或播放下一首
+        /// </summary>
+        private void timer_playMusic_Tick(object sender, EventArgs e)
+        {
+            if (musicEnd)
+            {
+                musicEnd = false;
+                if (PLAY_WAY == 0)
+                {
+                    pBox_stop_MouseClick(null, null);
+                    pBox_stop_MouseLeave(null, null);
+                }
+                else
+                {
+                    pBox_next_MouseClick(null, null);
+                    pBox_next_MouseLeave(null, null);
+                }
+                return;
+            }
+            // 拖动进度调节珠时 lblMtime 显示的是跳转时间
+            if (progressAdjust)
+                return;
+            musicPlayedTime++;
+            lblMtime.Text = string.Format("{0:D2}:{1:D2}:{2:D2}", musicPlayedTime / 3600, (musicPlayedTime % 3600) / 60, musicPlayedTime % 60);
+            if (lblMusicName.Width > panel2.Width)
+                timer_musicNameRoll.Enabled = true;
+        }
+
+        /// <summary>
+        /// 歌曲名称比显示区宽时，在 panel2 中向左滚动，移出后从右边重新进入
+        /// </summary>
+        private void timer_musicNameRoll_Tick(object sender, EventArgs e)
+        {
+            if (playStatus != 0 || lblMusicName.Width <= panel2.Width)
+                return;
+            if (stop_scoll < 12)
+            {
+                stop_scoll++;
+                return;
+            }
+            if (lblMusicName.Right <= 0)
+                lblMusicName.Location = new Point(panel2.Width, 4);
+            else
+                lblMusicName.Location = new Point(lblMusicName.Left - 1, 4);
+        }
+
+        //停止
+        private void pBox_stop_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            stop_mp3_playing(this.sesHandle);
+            musicEnd = false;
+            this.timer_progress.Enabled = false;
+            this.timer_strength.Enabled = false;
+            this.timer_playMusic.Enabled = false;
+            this.timer_musicNameRoll.Enabled = false;
+            mp3playedTime = 0;
+            musicPlayedTime = 0;
+            stop_scoll = 0;
+            setSliderStart();
+            this.lblMtime.Text = "00:00:00";
+            this.lblMusicName.Location = new Point(0, 4);
+            this.lblMusicName.Visible = false;
+            playStatus = 2;
+            pBox_play.Image = Resources.播放;
+            pBox_audioStrength.Image = Resources.麦克风波幅0;
+            pBox_micStrength.Image = Resources.麦克风波幅0;
+        }
+
+        private void pBox_stop_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            pBox_stop_MouseClick(sender, e);
+        }
+
+        private void pBox_stop_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            this.pBox_stop.Image = Resources.停止_按下;
+        }
+
+        private void pBox_stop_MouseEnter(object sender, EventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            this.pBox_stop.Image = Resources.停止_滑过;
+        }
+
+        private void pBox_stop_MouseLeave(object sender, EventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            this.pBox_stop.Image = Resources.停止;
+        }
+
+        /// <summary>
+        /// 播放上一首；在第一首时，循环播放转到最后一首，其他方式重新播放第一首
+        /// </summary>
+        private void pBox_preview_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            //再次点击上一首,不响应
+            if (playStatus == 2)
+                return;
+
+            if (playListFiles.Items.Count == 0)
+                return;
+
+            if (lastIndex > 0)
+                lastIndex--;
+            else if (PLAY_WAY == 2)
+                lastIndex = playListFiles.Items.Count - 1;
+            else
+                lastIndex = 0;
+            if (lastIndex >= playListFiles.Items.Count)
+                lastIndex = playListFiles.Items.Count - 1;
+
+            pBox_stop_MouseClick(null, null);
+            playListFiles.Items[lastIndex].Selected = true;
+            playListFiles.Items[lastIndex].Focused = true;
+            playListFiles.Items[lastIndex].EnsureVisible();
+            pBox_play_MouseClick(null, null);
+            pBox_play_MouseLeave(null, null);
+        }
+
+        private void pBox_preview_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            pBox_preview_MouseClick(sender, e);
+        }
+
+        private void pBox_preview_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            this.pBox_preview.Image = Resources.快退_按下;
+        }
+
+        private void pBox_preview_MouseEnter(object sender, EventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            this.pBox_preview.Image = Resources.快退_滑过;
+        }
+
+        /// <summary>
+        /// 双击播放列表中的曲目，从头播放
+        /// </summary>
+        private void playListFiles_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            if (playListFiles.SelectedItems.Count == 0)
+                return;
+            pBox_stop_MouseClick(null, null);
+            pBox_play_MouseClick(null, null);
+            pBox_play_MouseLeave(null, null);
+        }
+
+        /// <summary>
+        /// 把进度调节珠移到 x（panel_player 中的横坐标）并跳转播放进度
+        /// </summary>
+        private void ProgressSeek(int x)
+        {
+            if (playStatus != 0)
+                return;
+            int offset = Math.Max(0, Math.Min(314, x - 5));
+            pBox_progressAdjust.Location = new Point(5 + offset, 119);
+            pBox_progress.Size = new Size(offset, 3);
+            MusicPlayAdjust();
+            pBox_progressAdjust_MouseLeave(null, null);
+        }
+
+        //单击已播放的进度条
+        private void pBox_progress_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            ProgressSeek(pBox_progress.Left + e.X);
+        }
+
+        //单击进度条未播放的部分
+        private void panel_player_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (Programme.verify != 0) return;
+
+            if (e.X >= 5 && e.X <= 319 && e.Y >= 119 && e.Y <= 130)
+                ProgressSeek(e.X);
+        }
+
+        private void FrmMain_MouseClick(object sender, MouseEventArgs e)
+        {
+            // 窗体只露出一个像素的边框，单击它不做任何事
+        }
+
+        #endregion
+        #region 背景音乐衰减值
+
+        /// <summary>
+        /// 打开麦克风时背景音乐降低的级数取菜单项上的数字，只勾选该项
+        /// </summary>
+        private void SetMinus(ToolStripMenuItem menuItem)
+        {
+            minus = int.Parse(menuItem.Text);
+            foreach (ToolStripMenuItem item in 背景音乐衰减值ToolStripMenuItem.DropDownItems)
+                item.Checked = item == menuItem;
+        }
+
+        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem3);
+        }
+
+        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem4);
+        }
+
+        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem5);
+        }
+
+        private void toolStripMenuItem6_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem6);
+        }
+
+        private void toolStripMenuItem7_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem7);
+        }
+
+        private void toolStripMenuItem14_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem14);
+        }
+
+        private void toolStripMenuItem8_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem8);
+        }
+
+        private void toolStripMenuItem9_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem9);
+        }
+
+        private void toolStripMenuItem10_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem10);
+        }
+
+        private void toolStripMenuItem11_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem11);
+        }
+
+        private void toolStripMenuItem12_Click(object sender, EventArgs e)
+        {
+            SetMinus(toolStripMenuItem12);
+        }
+
+        #endregion
+        #region 播放列表
+
+        //添加 → 媒体文件
+        private void wenjianToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            pBox_add_MouseClick(null, null);
+        }
+
+        //删除 → 所选文件
+        private void cheFile_delToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            pBox_delete_MouseClick(null, null);
+        }
+
+        //删除 → 清空列表
+        private void all_DelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            清空列表ToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 把第 from 项连同它的路径移到第 to 项，保持选中；lastIndex 仍指向正在播放的曲目
+        /// </summary>
+        private void MoveTrack(int from, int to)
+        {
+            if (to < 0 || to >= playListFiles.Items.Count || to == from)
+                return;
+            ArrayList files = (ArrayList)playlistFiles[lCount];
+            object path = files[from];
+            files.RemoveAt(from);
+            files.Insert(to, path);
+            ListViewItem item = playListFiles.Items[from];
+            playListFiles.Items.RemoveAt(from);
+            playListFiles.Items.Insert(to, item);
+
+            if (lastIndex == from)
+                lastIndex = to;
+            else if (from < lastIndex && lastIndex <= to)
+                lastIndex--;
+            else if (to <= lastIndex && lastIndex < from)
+                lastIndex++;
+
+            item.Selected = true;
+            item.Focused = true;
+            item.EnsureVisible();
+        }
+
+        //上移
+        private void moveUpToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (playListFiles.SelectedItems.Count == 0) return;
+            int index = playListFiles.SelectedItems[0].Index;
+            MoveTrack(index, index - 1);
+        }
+
+        //下移
+        private void moveDownToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (playListFiles.SelectedItems.Count == 0) return;
+            int index = playListFiles.SelectedItems[0].Index;
+            MoveTrack(index, index + 1);
+        }
+
+        //上移至顶部
+        private void moveToTopToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (playListFiles.SelectedItems.Count == 0) return;
+            MoveTrack(playListFiles.SelectedItems[0].Index, 0);
+        }
+
+        //下移至底部
+        private void moveToBottToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (playListFiles.SelectedItems.Count == 0) return;
+            MoveTrack(playListFiles.SelectedItems[0].Index, playListFiles.Items.Count - 1);
+        }
+
+        //新建列表
+        private void list_AddToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int n = fileList.Count + 1;
+            string name = "新建列表" + n;
+            while (fileList.Contains(name))
+            {
+                n++;
+                name = "新建列表" + n;
+            }
+            fileList.Add(name);
+            playlistFiles.Add(new ArrayList());
+            ListViewItem item = playList.Items.Add(name);
+            item.BeginEdit();
+        }
+
+        //删除列表
+        private void list_DelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // 最后一个列表不能删除
+            if (playList.SelectedItems.Count == 0 || playList.Items.Count <= 1)
+                return;
+            int index = playList.SelectedItems[0].Index;
+            fileList.RemoveAt(index);
+            playlistFiles.RemoveAt(index);
+            playList.Items.RemoveAt(index);
+            loadplayListFiles(0);
+        }
+
+        private void playList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            删除列表ToolStripMenuItem.Enabled = playList.SelectedItems.Count > 0;
+        }
+
+        /// <summary>
+        /// 重命名列表：取消、空名称和与其他列表重名都不接受
+        /// </summary>
+        private void playList_AfterLabelEdit(object sender, LabelEditEventArgs e)
+        {
+            if (e.Label == null || e.Label.Trim().Length == 0 || fileList.Contains(e.Label))
+            {
+                e.CancelEdit = true;
+                return;
+            }
+            fileList[e.Item] = e.Label;
+        }
+
+        //显示单击的列表
+        private void playList_MouseClick(object sender, MouseEventArgs e)
+        {
+            ListViewItem item = playList.GetItemAt(e.X, e.Y);
+            if (item != null)
+                loadplayListFiles(item.Index);
+        }
+
+        private void playList_MouseEnter(object sender, EventArgs e)
+        {
+            playList.Focus();
+        }
+
+        private void playListFiles_MouseEnter(object sender, EventArgs e)
+        {
+            playListFiles.Focus();
+        }
+
+        #endregion
+        #region 设置和移动窗口
+
+        //管理员密码设置
+        private void SOPINToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FrmPassword frm = new FrmPassword())
+                frm.ShowDialog(this);
+        }
+
+        private void SOPINsetToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            SOPINToolStripMenuItem_Click(sender, e);
+        }
+
+        //服务器参数设定
+        private void ServerSetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (FrmServerSet frm = new FrmServerSet())
+                frm.ShowDialog(this);
+        }
+
+        private void ServerSetToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            ServerSetToolStripMenuItem_Click(sender, e);
+        }
+
+        //按住左键拖动标题栏移动窗口
+        private void FrmMain_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+                mouseDownPoint = e.Location;
+        }
+
+        private void FrmMain_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+                this.Location = new Point(this.Left + e.X - mouseDownPoint.X, this.Top + e.Y - mouseDownPoint.Y);
+        }
+
+        #endregion
     }
 }

@@ -163,8 +163,8 @@ namespace MelvoTec {
                         currentMicVol = 1;
                     }
                     // The lowest band mutes the microphone. It swaps in the muted icon, clears
-                    // micVol and resets the level meter image, because timer_strength_Tick stops
-                    // updating the meters once currentMicVol is 0.
+                    // micVol and resets the microphone meter image, because timer_strength_Tick
+                    // stops updating that meter once currentMicVol is 0.
                     if (498 < micmove && micmove <= 502) {
                         pBox_micAdjust.Location = new Point(44, 91);
                         pBox_micVolume.Image = Resources.麦克风大小调节01;
@@ -172,7 +172,7 @@ namespace MelvoTec {
                         micVol = false;
                         set_mic_vol(sesHandle, 0);
                         currentMicVol = 0;
-                        pBox_audioStrength.Image = Resources.麦克风波幅0;
+                        pBox_micStrength.Image = Resources.麦克风波幅0;
                     }
                 } else {
                     // Otherwise the step comes from the knob's offset, micdeviate + _micdeviate,
@@ -311,8 +311,8 @@ namespace MelvoTec {
                         set_mic_vol(sesHandle, 1);
                         currentMicVol = 1;
                     }
-                    // The same mute step as the absolute branch. It applies when the combined
-                    // offset lands in 40 < x <= 44.
+                    // The same mute step as the absolute branch, microphone meter included. It
+                    // applies when the combined offset lands in 40 < x <= 44.
                     if (40 < (micdeviate + _micdeviate) && (micdeviate + _micdeviate) <= 44) {
                         pBox_micAdjust.Location = new Point(44, 91);
                         pBox_micVolume.Image = Resources.麦克风大小调节01;
@@ -320,7 +320,7 @@ namespace MelvoTec {
                         micVol = false;
                         set_mic_vol(sesHandle, 0);
                         currentMicVol = 0;
-                        pBox_audioStrength.Image = Resources.麦克风波幅0;
+                        pBox_micStrength.Image = Resources.麦克风波幅0;
                     }
                 }
 
