@@ -13,4 +13,4 @@ fi
 bash stubs/server.sh
 dotnet build tests/MelvoTec.Tests -nologo -v q
 cd tests/MelvoTec.Tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe MelvoTec.Tests.dll
+MONO_IOMAP=all timeout 1200 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe MelvoTec.Tests.dll -noshadow

@@ -21,12 +21,35 @@ namespace MelvoTec.Tests
         public readonly string Dir;
         public FrmMain Form;
 
-        public Console(bool show = true)
+        /// <summary>
+        /// A console whose shipped list holds the given tracks: a copy of data/tagged.mp3 for a name
+        /// that starts with "tagged", else of data/plain.mp3 (two seconds of silence each).
+        /// </summary>
+        public Console(params string[] tracks) : this(true, tracks)
+        {
+        }
+
+        public Console(bool show, params string[] tracks)
         {
             Dir = Path.Combine(Path.GetTempPath(), "idste-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Dir, "soltaTroList"));
             File.WriteAllText(Path.Combine(Dir, "soltaTroList", "listname.dat"), "默认列表\n");
-            File.WriteAllText(Path.Combine(Dir, "soltaTroList", "0.list"), "");
+            List<string> paths = new List<string>();
+            foreach (string track in tracks)
+                paths.Add(Copy(track.StartsWith("tagged") ? "tagged.mp3" : "plain.mp3", track + ".mp3"));
+            File.WriteAllLines(Path.Combine(Dir, "soltaTroList", "0.list"), paths);
+            Start(show);
+        }
+
+        /// <summary>Starts the console again on the folder of another, as the next start of the program.</summary>
+        public Console(Console before)
+        {
+            Dir = before.Dir;
+            Start(true);
+        }
+
+        void Start(bool show)
+        {
             Sql("UPDATE caller SET Status = 0, AliveTime = NULL");
             FrmMain.strpath = Dir;
             foreach (string name in new[] { "sessionRun", "musicVol", "micVol" })
@@ -35,6 +58,37 @@ namespace MelvoTec.Tests
                 SetStatic(name, 0);
             if (show)
                 Show();
+        }
+
+        public ListView Tracks { get { return Ctl<ListView>("playListFiles"); } }
+
+        public string[] Rows(ListView list)
+        {
+            List<string> rows = new List<string>();
+            foreach (ListViewItem item in list.Items)
+                rows.Add(item.Text);
+            return rows.ToArray();
+        }
+
+        /// <summary>Opens the broadcast session with the red light.</summary>
+        public void OpenSession()
+        {
+            Call("pBox_startSes_MouseClick", null, Left(10, 10));
+        }
+
+        /// <summary>Selects row index of the track list and plays it with the play button.</summary>
+        public void Play(int index)
+        {
+            Tracks.Items[index].Selected = true;
+            Call("pBox_play_MouseClick", null, Left(10, 10));
+        }
+
+        /// <summary>Moves the pointer to screen x and sends the knob a move with the left button held.</summary>
+        public void Drag(string handler, int x)
+        {
+            Cursor.Position = new System.Drawing.Point(x, 300);
+            Application.DoEvents();
+            Call(handler, null, Left(3, 3));
         }
 
         public void Show()

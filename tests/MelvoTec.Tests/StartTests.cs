@@ -41,8 +41,8 @@ namespace MelvoTec.Tests
                     Assert.Equal(verify, Programme.verify);
                     Assert.True(told);
                     Assert.Same(c.Ctl<ContextMenuStrip>("contextMenuStrip3"), c.Form.ContextMenuStrip);
-                    Assert.Equal(0, c.Ctl<ListView>("playList").Items.Count);
-                    Assert.Equal(0, c.Ctl<BrowseSessionDevs>("PlayerDevList").Nodes.Count);
+                    Assert.Empty(c.Ctl<ListView>("playList").Items);
+                    Assert.Empty(c.Ctl<BrowseSessionDevs>("PlayerDevList").Nodes);
                 }
             }
             finally
