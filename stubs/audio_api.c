@@ -101,6 +101,7 @@ static int mp3_seconds(const char *path)
     mh = mpg123_new(NULL, NULL);
     if (!mh)
         return -1;
+    mpg123_param(mh, MPG123_ADD_FLAGS, MPG123_QUIET, 0);
     if (mpg123_open(mh, path) == MPG123_OK
         && mpg123_scan(mh) == MPG123_OK
         && mpg123_getformat(mh, &rate, &channels, &encoding) == MPG123_OK
