@@ -183,15 +183,15 @@ namespace MelvoTec.Tests
             {
                 c.OpenSession();
                 c.Play(0);
-                c.Call("panel_player_MouseClick", null, Console.Left(164, 124));
-                Assert.Equal(new Point(164, 119), c.Ctl<PictureBox>("pBox_progressAdjust").Location);
-                Assert.Equal(2, c.Get("mp3playedTime"));
-                Assert.Equal(-1, c.Get("adjusttime"));
-                c.Call("panel_player_MouseClick", null, Console.Left(164, 60));
-                Assert.Equal(new Point(164, 119), c.Ctl<PictureBox>("pBox_progressAdjust").Location);
-                c.Call("pBox_progress_MouseClick", null, Console.Left(0, 1));
+                c.Call("panel_player_MouseClick", null, Console.Left(84, 124));
+                Assert.Equal(new Point(84, 119), c.Ctl<PictureBox>("pBox_progressAdjust").Location);
                 Assert.Equal(1, c.Get("mp3playedTime"));
                 Assert.Equal(1, c.Get("musicPlayedTime"));
+                Assert.Equal(-1, c.Get("adjusttime"));
+                c.Call("panel_player_MouseClick", null, Console.Left(164, 60));
+                Assert.Equal(new Point(84, 119), c.Ctl<PictureBox>("pBox_progressAdjust").Location);
+                c.Call("pBox_progress_MouseClick", null, Console.Left(40, 1));
+                Assert.Equal(new Point(46, 119), c.Ctl<PictureBox>("pBox_progressAdjust").Location);
             }
         }
 
