@@ -63,11 +63,16 @@ namespace MelvoTec
         }
 
         /// <summary>
-        /// 程序配置文件（App.config）appSettings 中的一项设置；每次都从文件读取，保存后即读到新值
+        /// 程序配置文件（App.config）的内容，第一次读取设置时载入，保存设置时一并更新
+        /// </summary>
+        private static XmlDocument settings;
+
+        /// <summary>
+        /// 程序配置文件 appSettings 中的一项设置；保存后即读到新值
         /// </summary>
         public static string Setting(string key)
         {
-            XmlElement add = SettingNode(LoadSettings(), key);
+            XmlElement add = SettingNode(key);
             return add == null ? null : add.GetAttribute("value");
         }
 
@@ -76,23 +81,20 @@ namespace MelvoTec
         /// </summary>
         public static void SaveSettings(Dictionary<string, string> values)
         {
-            XmlDocument doc = LoadSettings();
             foreach (KeyValuePair<string, string> value in values)
-                SettingNode(doc, value.Key).SetAttribute("value", value.Value);
-            doc.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                SettingNode(value.Key).SetAttribute("value", value.Value);
+            settings.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
         }
 
-        private static XmlDocument LoadSettings()
+        private static XmlElement SettingNode(string key)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.PreserveWhitespace = true;
-            doc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            return doc;
-        }
-
-        private static XmlElement SettingNode(XmlDocument doc, string key)
-        {
-            foreach (XmlElement add in doc.SelectNodes("/configuration/appSettings/add"))
+            if (settings == null)
+            {
+                settings = new XmlDocument();
+                settings.PreserveWhitespace = true;
+                settings.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            }
+            foreach (XmlElement add in settings.SelectNodes("/configuration/appSettings/add"))
             {
                 if (add.GetAttribute("key") == key)
                     return add;
