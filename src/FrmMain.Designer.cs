@@ -437,7 +437,7 @@ namespace MelvoTec
 			// columnHeader3
             // 
             this.columnHeader3.Text = "index";
-            this.columnHeader3.Width = 0;
+            this.columnHeader3.Width = 245;
             // 
             // timer_ses
             // 

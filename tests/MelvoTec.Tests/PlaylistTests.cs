@@ -62,6 +62,7 @@ namespace MelvoTec.Tests
                 ChooseFiles(c, x, tagged);
                 c.Call("wenjianToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "x", "Morning Song - Li Lei" }, c.Rows(c.Tracks));
+                Assert.True(c.Tracks.Columns[0].Width > 0, "the added tracks are drawn");
                 // Files on the program's drive are kept relative to it.
                 Assert.Equal(new[] { ".\\" + x.Substring(3), ".\\" + tagged.Substring(3) }, Saved(c, "0.list"));
             }
