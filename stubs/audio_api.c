@@ -193,8 +193,6 @@ int set_mic_vol(session *s, int vol)
 static int strength(session *s, int vol)
 {
     int level = 0;
-    if (!s)
-        return 0;
     pthread_mutex_lock(&s->lock);
     if (s->playing && !s->paused && vol > 0)
         level = (vol * 5 + 18) / 19;
