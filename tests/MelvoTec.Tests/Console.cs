@@ -53,9 +53,9 @@ namespace MelvoTec.Tests
             Sql("UPDATE caller SET Status = 0, AliveTime = NULL");
             FrmMain.strpath = Dir;
             foreach (string name in new[] { "sessionRun", "musicVol", "micVol" })
-                SetStatic(name, false);
+                Set(name, false);
             foreach (string name in new[] { "lastIndex", "deleteType", "minus", "PLAY_WAY", "lCount" })
-                SetStatic(name, 0);
+                Set(name, 0);
             if (show)
                 Show();
         }
@@ -119,21 +119,21 @@ namespace MelvoTec.Tests
 
         public T Ctl<T>(string name) { return (T)Get(name); }
 
+        static FieldInfo Field(string name)
+        {
+            return typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+        }
+
         public object Get(string name)
         {
-            FieldInfo f = typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            FieldInfo f = Field(name);
             return f.GetValue(f.IsStatic ? null : Form);
         }
 
         public void Set(string name, object value)
         {
-            FieldInfo f = typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            FieldInfo f = Field(name);
             f.SetValue(f.IsStatic ? null : Form, value);
-        }
-
-        static void SetStatic(string name, object value)
-        {
-            typeof(FrmMain).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, value);
         }
 
         public object Call(string method, params object[] args)
