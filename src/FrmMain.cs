@@ -317,6 +317,13 @@ namespace MelvoTec
                                 }
                             }
 
+                            // Deleting the only row leaves nothing to play, so playback stops.
+                            if (playListFiles.Items.Count == 0)
+                            {
+                                pBox_stop_MouseClick(null, null);
+                                pBox_stop_MouseLeave(null, null);
+                                return;
+                            }
                             // This wraps lastIndex back into range after a delete. With 4 rows
                             // left and lastIndex 4, the result is 0.
                             lastIndex = (lastIndex + playListFiles.Items.Count) % playListFiles.Items.Count;
@@ -411,8 +418,14 @@ namespace MelvoTec
                                 }
                             }
 
+                            // The last row was deleted, so nothing follows it and playback stops.
                             if (lastIndex == playListFiles.Items.Count)
+                            {
                                 lastIndex--;
+                                pBox_stop_MouseClick(null, null);
+                                pBox_stop_MouseLeave(null, null);
+                                return;
+                            }
 
                             playListFiles.Items[lastIndex].Selected = true;
                             playListFiles.Items[lastIndex].Focused = true;
@@ -609,6 +622,7 @@ namespace MelvoTec
                                         {
                                             pBox_delete_MouseClick(null, null);
                                             pBox_delete_MouseLeave(null, null);
+                                            playListFiles.EndUpdate();
                                             pBox_stop_MouseClick(null, null);
                                             pBox_stop_MouseLeave(null, null);
                                             return;
@@ -643,6 +657,7 @@ namespace MelvoTec
                                     {
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
+                                        playListFiles.EndUpdate();
                                         pBox_stop_MouseClick(null, null);
                                         pBox_stop_MouseLeave(null, null);
                                         return;
@@ -723,6 +738,14 @@ namespace MelvoTec
                                 }
                             }
 
+                            // Deleting the only row leaves nothing to play, so playback stops.
+                            if (playListFiles.Items.Count == 0)
+                            {
+                                playListFiles.EndUpdate();
+                                pBox_stop_MouseClick(null, null);
+                                pBox_stop_MouseLeave(null, null);
+                                return;
+                            }
                             lastIndex = (lastIndex + playListFiles.Items.Count) % playListFiles.Items.Count;
                             playListFiles.Items[lastIndex].Selected = true;
                             playListFiles.Items[lastIndex].Focused = true;
@@ -814,8 +837,15 @@ namespace MelvoTec
                                 }
                             }
 
+                            // The last row was deleted, so nothing follows it and playback stops.
                             if (lastIndex == playListFiles.Items.Count)
+                            {
                                 lastIndex--;
+                                playListFiles.EndUpdate();
+                                pBox_stop_MouseClick(null, null);
+                                pBox_stop_MouseLeave(null, null);
+                                return;
+                            }
 
                             playListFiles.Items[lastIndex].Selected = true;
                             playListFiles.Items[lastIndex].Focused = true;
@@ -932,6 +962,7 @@ namespace MelvoTec
                         if (item.Index != lastIndex)
                         {
                             item.ForeColor = Color.FromArgb(177,181,188);
+                            item.ImageKey = null;
                         }
                     }
 
@@ -981,13 +1012,14 @@ namespace MelvoTec
                         timer_progress.Interval = 1000;
 
                         // For short tracks, the bar moves several pixels per second. For example,
-                        // 100 s gives moveStep 3 with 14 pixels left over in moveInAccuracy.
-                        if (mp3Time <= 314)
+                        // 100 s gives moveStep 3 with 14 pixels left over in moveInAccuracy. A
+                        // length of 0 (under a second, or not known) leaves both as they are.
+                        if (0 < mp3Time && mp3Time <= 314)
                         {
                             moveStep = 314 / mp3Time;
                             moveInAccuracy = 314 % mp3Time;
                         }
-                        else
+                        else if (mp3Time > 314)
                         {
                             // For long tracks, the bar moves one pixel per tick and the tick is
                             // lengthened. For example, 628 s gives a 2000 ms interval.
@@ -1118,12 +1150,12 @@ namespace MelvoTec
                         playStatus = 0;
                         timer_progress.Interval = 1000;
 
-                        if (mp3Time <= 314)
+                        if (0 < mp3Time && mp3Time <= 314)
                         {
                             moveStep = 314 / mp3Time;
                             moveInAccuracy = 314 % mp3Time;
                         }
-                        else
+                        else if (mp3Time > 314)
                         {
                             float steps = (mp3Time * 1.0f) / 314;
                             timer_progress.Interval = (int)(steps * 1000);

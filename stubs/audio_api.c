@@ -89,7 +89,7 @@ int stop_session(session *s)
     return 0;
 }
 
-/* Length of an MP3 file in whole seconds (at least 1), or -1 when it can't be decoded. */
+/* Length of an MP3 file in whole seconds (0 below one second), or -1 when it can't be decoded. */
 static int mp3_seconds(const char *path)
 {
     long rate;
@@ -105,11 +105,8 @@ static int mp3_seconds(const char *path)
     if (mpg123_open(mh, path) == MPG123_OK
         && mpg123_scan(mh) == MPG123_OK
         && mpg123_getformat(mh, &rate, &channels, &encoding) == MPG123_OK
-        && (samples = mpg123_length(mh)) > 0 && rate > 0) {
+        && (samples = mpg123_length(mh)) > 0 && rate > 0)
         seconds = samples / rate;
-        if (seconds < 1)
-            seconds = 1;
-    }
     mpg123_close(mh);
     mpg123_delete(mh);
     return seconds;

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -133,6 +135,28 @@ namespace MelvoTec.Tests
             }
         }
 
+        [Theory]
+        [InlineData("SingleToolStripMenuItem_Click", "pBox_next_MouseClick", "a b")]
+        [InlineData("SingleToolStripMenuItem_Click", "pBox_next_MouseDoubleClick", "a b")]
+        [InlineData("TSMItem1_Click_1", "pBox_next_MouseDoubleClick", "a b")]
+        [InlineData("TSMItem2_Click", "pBox_next_MouseClick", "a")]
+        [InlineData("TSMItem2_Click", "pBox_next_MouseDoubleClick", "a")]
+        public void NextStopsWhenTheMissingFileItDropsWasTheLastRow(string mode, string next, string tracks)
+        {
+            string[] names = tracks.Split(' ');
+            using (Console c = new Console(names))
+            {
+                c.Call(mode, null, EventArgs.Empty);
+                c.OpenSession();
+                c.Play(0);
+                File.Delete(Path.Combine(c.Dir, names[names.Length - 1] + ".mp3"));
+                c.Call(next, null, Console.Left(5, 5));
+                Assert.Equal(names.Take(names.Length - 1), c.Rows(c.Tracks));
+                Assert.Equal(2, c.Get("playStatus"));
+                Assert.False((bool)typeof(ListView).GetField("updating", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c.Tracks), "the list redraws");
+            }
+        }
+
         [Fact]
         public void AFileThatCannotBePlayedIsDroppedAndTheNextRowPlays()
         {
@@ -173,6 +197,26 @@ namespace MelvoTec.Tests
                 c.Call("playListFiles_MouseDoubleClick", null, Console.Left(5, 5));
                 Assert.Equal(2, Playing(c));
                 Assert.Equal("00:00:00", c.Ctl<Label>("lblMtime").Text);
+            }
+        }
+
+        [Fact]
+        public void ATrackShorterThanASecondPlays()
+        {
+            using (Console c = new Console("a"))
+            {
+                string path = Path.Combine(c.Dir, "a.mp3");
+                byte[] mp3 = File.ReadAllBytes(path);
+                Array.Resize(ref mp3, mp3.Length / 4);
+                File.WriteAllBytes(path, mp3);
+                c.OpenSession();
+                foreach (string play in new[] { "pBox_play_MouseClick", "pBox_play_MouseDoubleClick" })
+                {
+                    c.Call("pBox_stop_MouseClick", null, Console.Left(5, 5));
+                    c.Call(play, null, Console.Left(5, 5));
+                    Assert.Equal(0, c.Get("mp3Time"));
+                    Assert.Equal(0, Playing(c));
+                }
             }
         }
 
