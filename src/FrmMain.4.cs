@@ -136,7 +136,7 @@ namespace MelvoTec
                             set_music_vol(sesHandle, 10);
                             currentMusicVol = 10;
                         }
-                        if (534 < volmove && volmove < 538)
+                        if (534 < volmove && volmove <= 538)
                         { 
                             pBox_audioAdjust.Location = new Point(80, 69);
                             pBox_audioVolume.Image = global::MelvoTec.Properties.Resources.音乐音量调节10;

@@ -64,7 +64,7 @@ namespace MelvoTec {
                         set_mic_vol(sesHandle, 15);
                         currentMicVol = 15;
                     }
-                    if (554 < micmove && micmove < 558) {
+                    if (554 < micmove && micmove <= 558) {
                         pBox_micAdjust.Location = new Point(100, 91);
                         pBox_micVolume.Image = Resources.麦克风大小调节15;
                         pBox_mic.Image = Resources.麦克风图标;
@@ -465,7 +465,8 @@ namespace MelvoTec {
                                     }
                                 }
                             }
-                            // When no drive has the file, the entry is removed. The later entries
+                            // When no drive has the file, the entry is removed. The last entry is
+                            // simply removed, and nothing follows it. Otherwise the later entries
                             // are shifted down one place, and then the last slot is removed. j is
                             // stepped back so that the entry which moved into slot j is checked on
                             // the next pass.
@@ -473,6 +474,7 @@ namespace MelvoTec {
                                 int q;
                                 if (j == ((ArrayList)playlistFiles[lCount]).Count - 1) {
                                     ((ArrayList)playlistFiles[lCount]).RemoveAt(j);
+                                    break;
                                 }
                                 for (q = j; q < ((ArrayList)playlistFiles[lCount]).Count - 1; q++) {
                                     ((ArrayList)playlistFiles[lCount])[q] = ((ArrayList)playlistFiles[lCount])[q + 1];

@@ -69,6 +69,18 @@ namespace MelvoTec.Tests
         }
 
         [Fact]
+        public void AMissingLastTrackIsDroppedWhenTheListLoads()
+        {
+            using (Console c = new Console(false, "a", "b"))
+            {
+                File.Delete(Path.Combine(c.Dir, "b.mp3"));
+                c.Show();
+                Assert.Equal(new[] { "a" }, c.Rows(c.Tracks));
+                Assert.Equal(new[] { "a" }, Paths(0));
+            }
+        }
+
+        [Fact]
         public void DeletesTheSelectedTrackAndClearsTheList()
         {
             using (Console c = new Console("a", "b", "c"))
