@@ -396,6 +396,10 @@ namespace MelvoTec
             }
             else
             {
+                // A running session is closed first, as the red light closes it, so the native
+                // session is stopped and sessionRun cleared.
+                if (sessionRun)
+                    pBox_startSes_MouseClick(null, null);
                 // Status 0 is recorded in the database before the lists are saved, so the database
                 // shows the player as gone even if a list write fails.
                 PlayerSession.Status = 0;
@@ -726,7 +730,7 @@ namespace MelvoTec
                     // silent.
                     if (musicVol.Equals(false))
                     {
-                        pBox_mic.Image = Properties.Resources.麦克风图标;
+                        pBox_mic.Image = micVol ? Properties.Resources.麦克风图标 : Properties.Resources.麦克风图标禁止;
                         return;
                     }
                     else

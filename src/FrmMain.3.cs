@@ -154,11 +154,11 @@ namespace MelvoTec
                     pBox_mic.Image = MelvoTec.Properties.Resources.麦克风图标禁止;
                 }
 
-                // With musicVol false, the enabled mic icon is shown and nothing else is done,
-                // even on the path where currentMicVol was 0.
+                // With musicVol false, the mic icon shows whether the mic opened and nothing else
+                // is done.
                 if (musicVol.Equals(false))
                 {
-                    pBox_mic.Image = MelvoTec.Properties.Resources.麦克风图标;
+                    pBox_mic.Image = micVol ? MelvoTec.Properties.Resources.麦克风图标 : MelvoTec.Properties.Resources.麦克风图标禁止;
                     return;
                 }
                 // When unmuting, the music volume is lowered by minus. Any result of 0 or less is
