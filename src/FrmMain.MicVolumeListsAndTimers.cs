@@ -419,7 +419,7 @@ namespace MelvoTec {
             string songname = playList.Items[_index].Text.ToString();
             for (int i = 0; i < fileList.Count; i++) {
                 if (songname.Equals(fileList[i].ToString())) {
-                    lCount = _index;
+                    playlistIndex = _index;
                     try {
                         // An empty playlist still gets its row highlighted before returning. A bad
                         // index or an entry that is not an ArrayList returns through the catch
@@ -441,7 +441,7 @@ namespace MelvoTec {
                             break;
                         }
                         ListViewItem item = new ListViewItem();
-                        string songPath = ((ArrayList)playlistFiles[lCount])[j].ToString();
+                        string songPath = ((ArrayList)playlistFiles[playlistIndex])[j].ToString();
                         // A path that starts with ".\" is rebased onto the first three characters
                         // of strpath. For example, with strpath "E:\app", the entry
                         // ".\music\a.mp3" becomes "E:\music\a.mp3".
@@ -459,7 +459,7 @@ namespace MelvoTec {
                                 if (drive.DriveType == DriveType.Fixed) {
                                     songPath = drive.Name.ToString() + songpath;
                                     if (IsFileExisted(songPath)) {
-                                        ((ArrayList)playlistFiles[lCount])[j] = songPath;
+                                        ((ArrayList)playlistFiles[playlistIndex])[j] = songPath;
                                         n = -1;
                                         break;
                                     }
@@ -472,15 +472,15 @@ namespace MelvoTec {
                             // the next pass.
                             if (n == 0) {
                                 int q;
-                                if (j == ((ArrayList)playlistFiles[lCount]).Count - 1) {
-                                    ((ArrayList)playlistFiles[lCount]).RemoveAt(j);
+                                if (j == ((ArrayList)playlistFiles[playlistIndex]).Count - 1) {
+                                    ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(j);
                                     break;
                                 }
-                                for (q = j; q < ((ArrayList)playlistFiles[lCount]).Count - 1; q++) {
-                                    ((ArrayList)playlistFiles[lCount])[q] = ((ArrayList)playlistFiles[lCount])[q + 1];
-                                    ((ArrayList)playlistFiles[lCount])[q + 1] = null;
+                                for (q = j; q < ((ArrayList)playlistFiles[playlistIndex]).Count - 1; q++) {
+                                    ((ArrayList)playlistFiles[playlistIndex])[q] = ((ArrayList)playlistFiles[playlistIndex])[q + 1];
+                                    ((ArrayList)playlistFiles[playlistIndex])[q + 1] = null;
                                 }
-                                ((ArrayList)playlistFiles[lCount]).RemoveAt(((ArrayList)playlistFiles[lCount]).Count - 1);
+                                ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(((ArrayList)playlistFiles[playlistIndex]).Count - 1);
                                 j--;
                                 continue;
                             }

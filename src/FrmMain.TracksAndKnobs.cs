@@ -396,14 +396,14 @@ namespace MelvoTec
                     // The first row is selected after every add, not the newly added one.
                     playListFiles.Items[0].Selected = true;
 
-                    ((ArrayList)playlistFiles[lCount]).Add(path);
+                    ((ArrayList)playlistFiles[playlistIndex]).Add(path);
                     Index++;
                 }
                 // The list file is named after the playlist index. It lives in the folder formed
                 // by strpath plus secondPath without its first character, and is rewritten after
                 // all files are added.
                 string strdbpath = strpath + secondPath.Substring(1, secondPath.Length - 1) + "\\";
-                string strdbpath1 = strdbpath + lCount.ToString() + ".list";
+                string strdbpath1 = strdbpath + playlistIndex.ToString() + ".list";
                 ListWrite(strdbpath1, 0);
             }
 
@@ -450,7 +450,7 @@ namespace MelvoTec
         private void 清空列表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             playListFiles.Items.Clear();
-            ((ArrayList)playlistFiles[lCount]).Clear();
+            ((ArrayList)playlistFiles[playlistIndex]).Clear();
             // Clearing resets the column to its full width of 246 pixels. The view and the stored
             // path list for the current playlist are emptied together.
             playListFiles.Columns[0].Width = 246;
@@ -474,12 +474,13 @@ namespace MelvoTec
             int n = 0;
             bool p;
             // The current playlist is the one whose entry in playList is drawn in white. If
-            // several are white, the last one found wins. If none are, lCount keeps its old value.
+            // several are white, the last one found wins. If none are, playlistIndex keeps its old
+            // value.
             for (int i = 0; i < playList.Items.Count; i++)
             {
                 if (playList.Items[i].ForeColor == Color.White)
                 {
-                    lCount = i;
+                    playlistIndex = i;
                 }
             }
 
@@ -500,17 +501,17 @@ namespace MelvoTec
                 // the same result as removing at n.
                 if (n == m)
                 {
-                    ((ArrayList)playlistFiles[lCount]).RemoveAt(m);
+                    ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(m);
                     playListFiles.Items.Remove(item);
                 }
                 else
                 {
-                    for (dx = n; dx < ((ArrayList)playlistFiles[lCount]).Count - 1; dx++)
+                    for (dx = n; dx < ((ArrayList)playlistFiles[playlistIndex]).Count - 1; dx++)
                     {
-                        ((ArrayList)playlistFiles[lCount])[dx] = ((ArrayList)playlistFiles[lCount])[dx + 1];
-                        ((ArrayList)playlistFiles[lCount])[dx + 1] = null;
+                        ((ArrayList)playlistFiles[playlistIndex])[dx] = ((ArrayList)playlistFiles[playlistIndex])[dx + 1];
+                        ((ArrayList)playlistFiles[playlistIndex])[dx + 1] = null;
                     }
-                    ((ArrayList)playlistFiles[lCount]).RemoveAt(((ArrayList)playlistFiles[lCount]).Count - 1);
+                    ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(((ArrayList)playlistFiles[playlistIndex]).Count - 1);
                     playListFiles.Items.Remove(item);
                 }
 

@@ -40,14 +40,14 @@ namespace MelvoTec
                 return;
             }
 
-            // The playlist drawn in white is the active one. lCount selects its ArrayList of
-            // paths, which runs parallel to the rows of playListFiles. If no row is white, lCount
-            // keeps its earlier value.
+            // The playlist drawn in white is the active one. playlistIndex selects its ArrayList of
+            // paths, which runs parallel to the rows of playListFiles. If no row is white,
+            // playlistIndex keeps its earlier value.
             for (int i = 0; i < playlistFiles.Count; i++)
             {
                 if (this.playList.Items[i].ForeColor == Color.White)
                 {
-                    lCount = i;
+                    playlistIndex = i;
                 }
             }
 
@@ -155,7 +155,7 @@ namespace MelvoTec
                         // A stored path starting with ".\" is relative to the drive of strpath.
                         // For example, strpath "D:\app\" and ".\music\a.mp3" give
                         // "D:\music\a.mp3".
-                        s = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss = s.Substring(0, 2);
                         if (ss == ".\\")
                             s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
@@ -218,7 +218,7 @@ namespace MelvoTec
                                     s = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
                                         break;
                                     }
                                 }
@@ -265,7 +265,7 @@ namespace MelvoTec
                         // the row selected just above.
                         lastIndex = playListFiles.SelectedItems[0].Index;
 
-                        String s4 = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        String s4 = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss4 = s4.Substring(0, 2);
                         if (ss4 == ".\\")
                             s4 = strpath.Substring(0, 3) + s4.Substring(2, s4.Length - 2);
@@ -304,7 +304,7 @@ namespace MelvoTec
                                     s4 = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s4))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s4;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s4;
                                         break;
                                     }
                                 }
@@ -366,7 +366,7 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss5 = s.Substring(0, 2);
                         if (ss5 == ".\\")
                             s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
@@ -405,7 +405,7 @@ namespace MelvoTec
                                     s = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
                                         break;
                                     }
                                 }
@@ -506,7 +506,7 @@ namespace MelvoTec
             {
                 if (this.playList.Items[i].ForeColor == Color.White)
                 {
-                    lCount = i;
+                    playlistIndex = i;
                 }
             }
 
@@ -596,7 +596,7 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss = s.Substring(0, 2);
                         if (ss == ".\\")
                             s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
@@ -645,7 +645,7 @@ namespace MelvoTec
                                     s = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
                                         break;
                                     }
                                 }
@@ -686,7 +686,7 @@ namespace MelvoTec
 
                         lastIndex = playListFiles.SelectedItems[0].Index;
 
-                        String s4 = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        String s4 = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss4 = s4.Substring(0, 2);
                         if (ss4 == ".\\")
                             s4 = strpath.Substring(0, 3) + s4.Substring(2, s4.Length - 2);
@@ -725,7 +725,7 @@ namespace MelvoTec
                                     s4 = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s4))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s4;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s4;
                                         break;
                                     }
                                 }
@@ -785,7 +785,7 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[lCount])[lastIndex].ToString();
+                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
                         String ss5 = s.Substring(0, 2);
                         if (ss5 == ".\\")
                             s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
@@ -824,7 +824,7 @@ namespace MelvoTec
                                     s = UsbDri[temp].ToString() + fl;
                                     if (IsFileExisted(s))
                                     {
-                                        ((ArrayList)playlistFiles[lCount])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
                                         break;
                                     }
                                 }
@@ -939,14 +939,14 @@ namespace MelvoTec
                     if (playListFiles.SelectedItems.Count > 0)
                     {
                         index = playListFiles.SelectedItems[0].Index;
-                        filePath = ((ArrayList)playlistFiles[lCount])[index].ToString();
+                        filePath = ((ArrayList)playlistFiles[playlistIndex])[index].ToString();
                         if (filePath.Substring(0, 2) == ".\\")
                             filePath = strpath.Substring(0, 3) + filePath.Substring(2, filePath.Length - 2);
                     }
                     else
                     {
                         index = 0;
-                        filePath = ((ArrayList)playlistFiles[lCount])[index].ToString();
+                        filePath = ((ArrayList)playlistFiles[playlistIndex])[index].ToString();
                         if (filePath.Substring(0, 2) == ".\\")
                             filePath = strpath.Substring(0, 3) + filePath.Substring(2, filePath.Length - 2);
                     }
@@ -1093,14 +1093,14 @@ namespace MelvoTec
                     if (playListFiles.SelectedItems.Count > 0)
                     {
                         index = playListFiles.SelectedItems[0].Index;
-                        filePath = ((ArrayList)playlistFiles[lCount])[index].ToString();
+                        filePath = ((ArrayList)playlistFiles[playlistIndex])[index].ToString();
                         if (filePath.Substring(0, 2) == ".\\")
                             filePath = strpath.Substring(0, 3) + filePath.Substring(2, filePath.Length - 2);
                     }
                     else
                     {
                         index = 0;
-                        filePath = ((ArrayList)playlistFiles[lCount])[index].ToString();
+                        filePath = ((ArrayList)playlistFiles[playlistIndex])[index].ToString();
                         if (filePath.Substring(0, 2) == ".\\")
                             filePath = strpath.Substring(0, 3) + filePath.Substring(2, filePath.Length - 2);
                     }
@@ -1251,7 +1251,7 @@ namespace MelvoTec
         /// <summary>
         /// 当前显示的播放列表在 playList、fileList 和 playlistFiles 中的序号
         /// </summary>
-        private static int lCount;
+        private static int playlistIndex;
         /// <summary>
         /// 可移动磁盘的根目录，如 "F:\"
         /// </summary>
@@ -1414,7 +1414,7 @@ namespace MelvoTec
             StreamWriter sw = new StreamWriter(path, false);
             if (type == 0)
             {
-                ArrayList files = (ArrayList)playlistFiles[lCount];
+                ArrayList files = (ArrayList)playlistFiles[playlistIndex];
                 for (int k = 0; k < files.Count && files[k] != null; k++)
                 {
                     string str = files[k].ToString();
@@ -1754,7 +1754,7 @@ namespace MelvoTec
         {
             if (to < 0 || to >= playListFiles.Items.Count || to == from)
                 return;
-            ArrayList files = (ArrayList)playlistFiles[lCount];
+            ArrayList files = (ArrayList)playlistFiles[playlistIndex];
             object path = files[from];
             files.RemoveAt(from);
             files.Insert(to, path);

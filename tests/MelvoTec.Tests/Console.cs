@@ -54,7 +54,7 @@ namespace MelvoTec.Tests
             FrmMain.strpath = Dir;
             foreach (string name in new[] { "sessionRun", "musicVol", "micVol" })
                 Set(name, false);
-            foreach (string name in new[] { "lastIndex", "deleteType", "minus", "PLAY_WAY", "lCount" })
+            foreach (string name in new[] { "lastIndex", "deleteType", "minus", "PLAY_WAY", "playlistIndex" })
                 Set(name, 0);
             if (show)
                 Show();

@@ -147,7 +147,7 @@ namespace MelvoTec.Tests
                 Rectangle second = lists.Items[1].Bounds;
                 c.Call("playList_MouseClick", lists, Console.Left(second.X + 5, second.Y + 3));
                 Assert.Empty(c.Tracks.Items);
-                Assert.Equal(1, c.Get("lCount"));
+                Assert.Equal(1, c.Get("playlistIndex"));
                 Rectangle first = lists.Items[0].Bounds;
                 c.Call("playList_MouseClick", lists, Console.Left(first.X + 5, first.Y + 3));
                 Assert.Equal(new[] { "a" }, c.Rows(c.Tracks));
