@@ -680,11 +680,11 @@ namespace MelvoTec
             adjusttime = mp3Time * (pBox_progressAdjust.Location.X - 5) / 318;//转化时间为秒
             // The first field is whole hours (adjusttime / 3600). For example, 3725 seconds shows
             // as 01:02:05.
-            int minutes = adjusttime / 3600;    // 调整时间格式 hh:mm:ss
-            int seconds = (adjusttime % 3600) / 60;
+            int hours = adjusttime / 3600;    // 调整时间格式 hh:mm:ss
+            int minutes = (adjusttime % 3600) / 60;
             // The last field holds the leftover seconds (adjusttime % 60).
-            int milliseconds = adjusttime % 60;
-            lblMtime.Text = string.Format("{0:D2}", minutes) + ":" + string.Format("{0:D2}", seconds) + ":" + string.Format("{0:D2}", milliseconds);
+            int seconds = adjusttime % 60;
+            lblMtime.Text = string.Format("{0:D2}", hours) + ":" + string.Format("{0:D2}", minutes) + ":" + string.Format("{0:D2}", seconds);
         }
         /// <summary>
         /// 对播放进度调节珠左键移动事件做出反应，仅在停止状态下生效
