@@ -115,7 +115,7 @@ namespace MelvoTec
                 // count is read before any deletion below, so later checks use Items.Count where
                 // rows may have been removed.
                 int count = playListFiles.Items.Count;
-                string s = "";
+                string path = "";
                 //播放下一首
                 switch (PLAY_WAY)
                 {
@@ -155,34 +155,33 @@ namespace MelvoTec
                         // A stored path starting with ".\" is relative to the drive of strpath.
                         // For example, strpath "D:\app\" and ".\music\a.mp3" give
                         // "D:\music\a.mp3".
-                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss = s.Substring(0, 2);
-                        if (ss == ".\\")
-                            s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
+                        path = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (path.Substring(0, 2) == ".\\")
+                            path = strpath.Substring(0, 3) + path.Substring(2, path.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s))
+                        if (!IsFileExisted(path))
                         {
                             //路径无效
-                            int sz;
-                            // fl is the path without its drive root and dp is that root:
+                            int onFixedDrive;
+                            // rootlessPath is the path without its drive root, and root is the root:
                             // "E:\music\a.mp3" gives "music\a.mp3" and "E:\". Both assume a path
                             // of at least three characters.
-                            String fl=s.Substring(3,s.Length-3);
-                            String dp = s.Substring(0, 3);
+                            String rootlessPath=path.Substring(3,path.Length-3);
+                            String root = path.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
+                            onFixedDrive = 0;
                             // When the file is missing, the kind of drive it was on decides what
                             // happens. On a fixed drive the entry is removed. Otherwise the other
                             // removable drives are searched for it.
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    // dp is compared exactly with DriveInfo.Name, which has the
+                                    // root is compared exactly with DriveInfo.Name, which has the
                                     // form "C:\", so letter case must match.
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         if (lastIndex == playListFiles.Items.Count - 1)
@@ -198,34 +197,34 @@ namespace MelvoTec
 
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        // sz = 1 marks the entry as already handled and skips the
-                                        // removable-drive search below.
-                                        sz = 1;
+                                        // onFixedDrive = 1 marks the entry as already handled and
+                                        // skips the removable-drive search below.
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
+                                int usb;
                                 // Each root in UsbDri is tried with the same relative part. The
                                 // first root where the file exists replaces the stored path, so
                                 // later playback uses the new drive.
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s))
+                                    path = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(path))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = path;
                                         break;
                                     }
                                 }
 
-                                // temp only equals UsbDri.Count when the loop ran to the end
+                                // usb only equals UsbDri.Count when the loop ran to the end
                                 // without a match, including when UsbDri is empty.
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     if (lastIndex == playListFiles.Items.Count - 1)
@@ -265,51 +264,50 @@ namespace MelvoTec
                         // the row selected just above.
                         lastIndex = playListFiles.SelectedItems[0].Index;
 
-                        String s4 = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss4 = s4.Substring(0, 2);
-                        if (ss4 == ".\\")
-                            s4 = strpath.Substring(0, 3) + s4.Substring(2, s4.Length - 2);
+                        String loopPath = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (loopPath.Substring(0, 2) == ".\\")
+                            loopPath = strpath.Substring(0, 3) + loopPath.Substring(2, loopPath.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s4))
+                        if (!IsFileExisted(loopPath))
                         {
                             //路径无效
-                            int sz;
-                            String fl = s4.Substring(3, s4.Length - 3);
-                            String dp = s4.Substring(0, 3);
+                            int onFixedDrive;
+                            String rootlessPath = loopPath.Substring(3, loopPath.Length - 3);
+                            String root = loopPath.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            onFixedDrive = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        sz = 1;
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                int usb;
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s4 = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s4))
+                                    loopPath = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(loopPath))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s4;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = loopPath;
                                         break;
                                     }
                                 }
 
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     pBox_delete_MouseClick(null, null);
@@ -366,51 +364,50 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss5 = s.Substring(0, 2);
-                        if (ss5 == ".\\")
-                            s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
+                        path = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (path.Substring(0, 2) == ".\\")
+                            path = strpath.Substring(0, 3) + path.Substring(2, path.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s))
+                        if (!IsFileExisted(path))
                         {
                             //路径无效
-                            int sz;
-                            String fl = s.Substring(3, s.Length - 3);
-                            String dp = s.Substring(0, 3);
+                            int onFixedDrive;
+                            String rootlessPath = path.Substring(3, path.Length - 3);
+                            String root = path.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            onFixedDrive = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        sz = 1;
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                int usb;
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s))
+                                    path = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(path))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = path;
                                         break;
                                     }
                                 }
 
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     pBox_delete_MouseClick(null, null);
@@ -561,7 +558,7 @@ namespace MelvoTec
                 // frozen and never repaints.
                 playListFiles.BeginUpdate();
                 int count = playListFiles.Items.Count;
-                string s = "";
+                string path = "";
                 //播放下一首
                 switch (PLAY_WAY)
                 {
@@ -596,26 +593,25 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss = s.Substring(0, 2);
-                        if (ss == ".\\")
-                            s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
+                        path = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (path.Substring(0, 2) == ".\\")
+                            path = strpath.Substring(0, 3) + path.Substring(2, path.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s))
+                        if (!IsFileExisted(path))
                         {
                             //路径无效
-                            int sz;
-                            String fl = s.Substring(3, s.Length - 3);
-                            String dp = s.Substring(0, 3);
+                            int onFixedDrive;
+                            String rootlessPath = path.Substring(3, path.Length - 3);
+                            String root = path.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            onFixedDrive = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         if (lastIndex == playListFiles.Items.Count - 1)
@@ -630,27 +626,27 @@ namespace MelvoTec
 
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        sz = 1;
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                int usb;
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s))
+                                    path = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(path))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = path;
                                         break;
                                     }
                                 }
 
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     if (lastIndex == playListFiles.Items.Count - 1)
@@ -686,51 +682,50 @@ namespace MelvoTec
 
                         lastIndex = playListFiles.SelectedItems[0].Index;
 
-                        String s4 = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss4 = s4.Substring(0, 2);
-                        if (ss4 == ".\\")
-                            s4 = strpath.Substring(0, 3) + s4.Substring(2, s4.Length - 2);
+                        String loopPath = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (loopPath.Substring(0, 2) == ".\\")
+                            loopPath = strpath.Substring(0, 3) + loopPath.Substring(2, loopPath.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s4))
+                        if (!IsFileExisted(loopPath))
                         {
                             //路径无效
-                            int sz;
-                            String fl = s4.Substring(3, s4.Length - 3);
-                            String dp = s4.Substring(0, 3);
+                            int onFixedDrive;
+                            String rootlessPath = loopPath.Substring(3, loopPath.Length - 3);
+                            String root = loopPath.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            onFixedDrive = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        sz = 1;
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                int usb;
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s4 = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s4))
+                                    loopPath = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(loopPath))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s4;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = loopPath;
                                         break;
                                     }
                                 }
 
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     pBox_delete_MouseClick(null, null);
@@ -785,51 +780,50 @@ namespace MelvoTec
                             return;
                         }
 
-                        s = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
-                        String ss5 = s.Substring(0, 2);
-                        if (ss5 == ".\\")
-                            s = strpath.Substring(0, 3) + s.Substring(2, s.Length - 2);
+                        path = ((ArrayList)playlistFiles[playlistIndex])[lastIndex].ToString();
+                        if (path.Substring(0, 2) == ".\\")
+                            path = strpath.Substring(0, 3) + path.Substring(2, path.Length - 2);
 
                         //检查路径是否有效
-                        if (!IsFileExisted(s))
+                        if (!IsFileExisted(path))
                         {
                             //路径无效
-                            int sz;
-                            String fl = s.Substring(3, s.Length - 3);
-                            String dp = s.Substring(0, 3);
+                            int onFixedDrive;
+                            String rootlessPath = path.Substring(3, path.Length - 3);
+                            String root = path.Substring(0, 3);
                             //查询是否是硬盘出错
-                            sz = 0;
-                            DriveInfo[] ss2 = DriveInfo.GetDrives();
-                            foreach (DriveInfo item in ss2)
+                            onFixedDrive = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo item in drives)
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (dp == item.Name.ToString())
+                                    if (root == item.Name.ToString())
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
                                         pBox_delete_MouseLeave(null, null);
-                                        sz = 1;
+                                        onFixedDrive = 1;
                                         break;
                                     }
                                 }
                             }
 
                             //判断新盘出错
-                            if (sz == 0)
+                            if (onFixedDrive == 0)
                             {
-                                int temp;
-                                for (temp = 0; temp < UsbDri.Count; temp++)
+                                int usb;
+                                for (usb = 0; usb < UsbDri.Count; usb++)
                                 {
-                                    s = UsbDri[temp].ToString() + fl;
-                                    if (IsFileExisted(s))
+                                    path = UsbDri[usb].ToString() + rootlessPath;
+                                    if (IsFileExisted(path))
                                     {
-                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = s;
+                                        ((ArrayList)playlistFiles[playlistIndex])[lastIndex] = path;
                                         break;
                                     }
                                 }
 
-                                if (temp == UsbDri.Count)
+                                if (usb == UsbDri.Count)
                                 {
                                     //删除项
                                     pBox_delete_MouseClick(null, null);
