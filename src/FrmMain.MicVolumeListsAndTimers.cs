@@ -399,8 +399,7 @@ namespace MelvoTec {
                         songPath = songPath.Substring(songPath.LastIndexOf(@"\") + 1);
                         item.Text = songPath.Substring(0, songPath.Length - 4);
                     } else {
-                        string info = getMp3Info(songPath);
-                        item.Text = info;
+                        item.Text = getMp3Info(songPath);
                     }
                     playList.Items.Add(item);
                     playList.Items[0].Selected = true;
@@ -416,9 +415,9 @@ namespace MelvoTec {
         /// </summary>
         private void loadplayListFiles(int _index) {
             playListFiles.Items.Clear();
-            string songname = playList.Items[_index].Text.ToString();
+            string listName = playList.Items[_index].Text;
             for (int i = 0; i < fileList.Count; i++) {
-                if (songname.Equals(fileList[i].ToString())) {
+                if (listName.Equals(fileList[i].ToString())) {
                     playlistIndex = _index;
                     try {
                         // An empty playlist still gets its row highlighted before returning. A bad
@@ -445,22 +444,21 @@ namespace MelvoTec {
                         // A path that starts with ".\" is rebased onto the first three characters
                         // of strpath. For example, with strpath "E:\app", the entry
                         // ".\music\a.mp3" becomes "E:\music\a.mp3".
-                        string subpath = songPath.Substring(0, 2);
-                        if (subpath == @".\") songPath = strpath.Substring(0, 3) + songPath.Substring(2, songPath.Length - 2);
+                        if (songPath.Substring(0, 2) == @".\") songPath = strpath.Substring(0, 3) + songPath.Substring(2, songPath.Length - 2);
                         if (!IsFileExisted(songPath)) {
                             // Cuts off the three-character drive root, such as "C:\", and tries
                             // the rest on each fixed drive in the order GetDrives returns them.
                             // The first drive where the file exists wins, and that path is written
                             // back into the playlist, so later loads find it at once.
-                            string songpath = songPath.Substring(3, songPath.Length - 3);
-                            int n = 0;
-                            DriveInfo[] drivers = DriveInfo.GetDrives();
-                            foreach (DriveInfo drive in drivers) {
+                            string rootlessPath = songPath.Substring(3, songPath.Length - 3);
+                            int found = 0;
+                            DriveInfo[] drives = DriveInfo.GetDrives();
+                            foreach (DriveInfo drive in drives) {
                                 if (drive.DriveType == DriveType.Fixed) {
-                                    songPath = drive.Name.ToString() + songpath;
+                                    songPath = drive.Name + rootlessPath;
                                     if (IsFileExisted(songPath)) {
                                         ((ArrayList)playlistFiles[playlistIndex])[j] = songPath;
-                                        n = -1;
+                                        found = -1;
                                         break;
                                     }
                                 }
@@ -470,7 +468,7 @@ namespace MelvoTec {
                             // are shifted down one place, and then the last slot is removed. j is
                             // stepped back so that the entry which moved into slot j is checked on
                             // the next pass.
-                            if (n == 0) {
+                            if (found == 0) {
                                 int q;
                                 if (j == ((ArrayList)playlistFiles[playlistIndex]).Count - 1) {
                                     ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(j);
@@ -485,8 +483,7 @@ namespace MelvoTec {
                                 continue;
                             }
                         }
-                        string info = getMp3Info(songPath);
-                        item.Text = info;
+                        item.Text = getMp3Info(songPath);
                         playListFiles.Items.Add(item);
                         // The first column is 245 wide for the first 14 tracks and narrows to 229
                         // from the fifteenth track on.
