@@ -259,8 +259,8 @@ namespace MelvoTec
                     MysqlAccess.MySql.DB_PlayerKeepAlive(PlayerSession);
                     // If either native stop call throws, the method returns before any UI reset,
                     // so sessionRun stays true and the user can try closing again.
-                    int num = stop_mp3_playing(sesHandle);
-                    int num2 = stop_session(sesHandle);
+                    stop_mp3_playing(sesHandle);
+                    stop_session(sesHandle);
 
                     // A zero handle marks that there is no live session; it is set only after both
                     // stop calls have returned.

@@ -387,11 +387,9 @@ namespace MelvoTec
                         path = strFileName;
                     }
 
-                    // 解析出 MP3 文件的若干信息字段
-                    string _info = getMp3Info(strFileName);
-
                     System.Windows.Forms.ListViewItem item = new ListViewItem();
-                    item.Text = _info;
+                    // 解析出 MP3 文件的若干信息字段
+                    item.Text = getMp3Info(strFileName);
                     playListFiles.Items.Add(item);
                     // The first row is selected after every add, not the newly added one.
                     playListFiles.Items[0].Selected = true;
@@ -403,8 +401,7 @@ namespace MelvoTec
                 // by strpath plus secondPath without its first character, and is rewritten after
                 // all files are added.
                 string strdbpath = strpath + secondPath.Substring(1, secondPath.Length - 1) + "\\";
-                string strdbpath1 = strdbpath + playlistIndex.ToString() + ".list";
-                ListWrite(strdbpath1, 0);
+                ListWrite(strdbpath + playlistIndex.ToString() + ".list", 0);
             }
 
         }

@@ -181,7 +181,7 @@ namespace MelvoTec
                                 {
                                     // root is compared exactly with DriveInfo.Name, which has the
                                     // form "C:\", so letter case must match.
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         if (lastIndex == playListFiles.Items.Count - 1)
@@ -282,7 +282,7 @@ namespace MelvoTec
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
@@ -382,7 +382,7 @@ namespace MelvoTec
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
@@ -611,7 +611,7 @@ namespace MelvoTec
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         if (lastIndex == playListFiles.Items.Count - 1)
@@ -700,7 +700,7 @@ namespace MelvoTec
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
@@ -798,7 +798,7 @@ namespace MelvoTec
                             {
                                 if (item.DriveType == DriveType.Fixed)
                                 {
-                                    if (root == item.Name.ToString())
+                                    if (root == item.Name)
                                     {
                                         //删除项
                                         pBox_delete_MouseClick(null, null);
@@ -965,8 +965,8 @@ namespace MelvoTec
 
                     // A negative result means the file could not be played. Otherwise the result
                     // is the track length in seconds, which drives the progress timer below.
-                    int ss = play_mp3_file(this.sesHandle, filePath, playmp3, 0);
-                    if (ss < 0)
+                    int length = play_mp3_file(this.sesHandle, filePath, playmp3, 0);
+                    if (length < 0)
                     {
                         // Failing on the last row in modes 0 and 1 stops playback and removes the
                         // row, since nothing follows it.
@@ -998,7 +998,7 @@ namespace MelvoTec
                     }
                     else
                     {
-                        mp3Time = ss;
+                        mp3Time = length;
                         pBox_play.Image = global::MelvoTec.Properties.Resources.暂停;
                         playStatus = 0;
                         // The progress bar is 314 pixels wide. The timer ticks once a second by
@@ -1116,8 +1116,8 @@ namespace MelvoTec
                     //回调函数
                     playmp3 = new CodecCallBack(call);
 
-                    int ss = play_mp3_file(this.sesHandle, filePath, playmp3, 0);
-                    if (ss < 0)
+                    int length = play_mp3_file(this.sesHandle, filePath, playmp3, 0);
+                    if (length < 0)
                     {
                         // On failure in the double-click path, only mode 1 on the last row stops.
                         // Every other case deletes the row and tries play again.
@@ -1139,7 +1139,7 @@ namespace MelvoTec
                     }
                     else
                     {
-                        mp3Time = ss;
+                        mp3Time = length;
                         pBox_play.Image = global::MelvoTec.Properties.Resources.暂停;
                         playStatus = 0;
                         timer_progress.Interval = 1000;
