@@ -466,10 +466,10 @@ namespace MelvoTec
             // 删除掉的项的前一项
             int dx = 0;
             // 播放列表有多少项
-            int m = playListFiles.Items.Count - 1;
+            int lastRow = playListFiles.Items.Count - 1;
             // 此次删除项的索引
-            int n = 0;
-            bool p;
+            int row = 0;
+            bool noneWhite;
             // The current playlist is the one whose entry in playList is drawn in white. If
             // several are white, the last one found wins. If none are, playlistIndex keeps its old
             // value.
@@ -486,24 +486,24 @@ namespace MelvoTec
             for (int i = playListFiles.SelectedItems.Count - 1; i >= 0; i--)
             {
                 ListViewItem item = playListFiles.SelectedItems[i];
-                n = item.Index;
-                // m is the item count before any removal, minus one, so this check applies when
-                // the list started with 16 entries.
-                if (m == 15)
+                row = item.Index;
+                // lastRow is the item count before any removal, minus one, so this check applies
+                // when the list started with 16 entries.
+                if (lastRow == 15)
                 {
                     playListFiles.Columns[0].Width = 245;
                 }
                 // Deleting the last entry removes it directly. Any other entry is removed by
                 // shifting the later paths down one slot and dropping the final slot, which gives
-                // the same result as removing at n.
-                if (n == m)
+                // the same result as removing at row.
+                if (row == lastRow)
                 {
-                    ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(m);
+                    ((ArrayList)playlistFiles[playlistIndex]).RemoveAt(lastRow);
                     playListFiles.Items.Remove(item);
                 }
                 else
                 {
-                    for (dx = n; dx < ((ArrayList)playlistFiles[playlistIndex]).Count - 1; dx++)
+                    for (dx = row; dx < ((ArrayList)playlistFiles[playlistIndex]).Count - 1; dx++)
                     {
                         ((ArrayList)playlistFiles[playlistIndex])[dx] = ((ArrayList)playlistFiles[playlistIndex])[dx + 1];
                         ((ArrayList)playlistFiles[playlistIndex])[dx + 1] = null;
@@ -514,21 +514,21 @@ namespace MelvoTec
 
             }
 
-            // After the loop, n is the index of the first selected item. deleteType 3 means a
+            // After the loop, row is the index of the first selected item. deleteType 3 means a
             // non-paused list lost its final entry.
-            if (playStatus != 2 && n == m)
+            if (playStatus != 2 && row == lastRow)
             {
                 deleteType = 3;
             }
             else
             {
-                // p ends up false only if a remaining item is drawn in white.
-                p = true;
+                // noneWhite ends up false only if a remaining item is drawn in white.
+                noneWhite = true;
                 for (int i = 0; i < playListFiles.Items.Count; i++)
                 {
                     if (playListFiles.Items[i].ForeColor == Color.White)
                     {
-                        p = false;
+                        noneWhite = false;
                     }
                 }
                 //如果当前播放的音频被删除
@@ -537,11 +537,11 @@ namespace MelvoTec
                     // Deleting the entry at lastIndex while not in state 2 sets deleteType to 1
                     // when it was the first entry and to 2 otherwise. lastIndex keeps the same
                     // position.
-                    if (playStatus != 2 && n == lastIndex)
+                    if (playStatus != 2 && row == lastIndex)
                     {
-                        p = true;
-                        lastIndex = n;
-                        if (n == 0)
+                        noneWhite = true;
+                        lastIndex = row;
+                        if (row == 0)
                         {
                             deleteType = 1;
                         }
@@ -556,10 +556,10 @@ namespace MelvoTec
                     // Deleting an entry above the marked one moves the mark up one row. If a white
                     // item remains, the item at the new lastIndex is drawn white, selected and
                     // focused.
-                    if (playStatus != 2 && n <= lastIndex - 1)
+                    if (playStatus != 2 && row <= lastIndex - 1)
                     {
                         lastIndex--;
-                        if (!p)
+                        if (!noneWhite)
                         {
                             playListFiles.Items[lastIndex].ForeColor = Color.White;// 将删除的前一项设置位白色（表明它是播放列表下次定位播放的文件）
                             playListFiles.Items[lastIndex].Selected = true;
