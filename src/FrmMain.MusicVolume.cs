@@ -8,7 +8,7 @@ namespace MelvoTec
 {
     public partial class FrmMain : System.Windows.Forms.Form
     {
-        #region 清晰音频设置
+        #region 音乐音量调节
         /// <summary>
         /// Handles dragging the volume knob. Each step is 4 pixels wide and maps to one of twenty
         /// levels, 0 to 19. The knob X position is always 44 + 4 × level, the level image number is

@@ -468,7 +468,7 @@ namespace MelvoTec
         }
 
         #endregion
-        #region 音乐开青
+        #region 音乐开启
 
         private void pBox_audio_MouseClick(object sender, MouseEventArgs e)
         {
